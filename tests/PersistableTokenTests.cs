@@ -9,10 +9,6 @@ namespace Pegasus.HMRCRestInterfaces.Tests
         {
             return new PersistableToken
             {
-                Identity = "user",
-                Usage = "vat",
-                AccessToken = "access",
-                RefreshToken = "refresh",
                 ExpiresIn = expiresIn,
                 IssuedAt = issuedAt,
                 RefreshedAt = refreshedAt
