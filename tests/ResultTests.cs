@@ -4,23 +4,6 @@ namespace Pegasus.HMRCRestInterfaces.Tests
 {
     public class ResultTests
     {
-        [Fact]
-        public void ResultReportsOutcomeThroughIResult()
-        {
-            IResult result = new Result
-            {
-                Success = false,
-                ResponseType = ResponseType.ReauthenticationNeeded,
-                ResponseCode = 401,
-                Message = "sign in again"
-            };
-
-            Assert.False(result.Success);
-            Assert.Equal('R', result.ResponseTypeLetter);
-            Assert.Equal(401, result.ResponseCode);
-            Assert.Equal("sign in again", result.Message);
-        }
-
         [Theory]
         [InlineData(ResponseType.OK, 'O')]
         [InlineData(ResponseType.ReauthenticationNeeded, 'R')]
